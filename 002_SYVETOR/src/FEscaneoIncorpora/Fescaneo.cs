@@ -14,8 +14,7 @@ namespace FEscaneoIncorpora
         //durante el analisis no se puede abortar sólo cancelar
         static string cancelar = "NO";
         /// <summary>
-        /// contador is only ever incremented, and never set back when a scan starts. A second scan
-        /// in the same session therefore reports the sum of both runs.
+        /// contador is set back to 0 when a scan starts, so each scan reports only its own files.
         /// </summary>
         static int contador = 0;
         Thread hilo;
@@ -143,7 +142,7 @@ namespace FEscaneoIncorpora
             {
                 //en el caso de iniciar el escaneo la variable cancelar tiene que cambiar a NO
                 cancelar = "NO";
-                
+                contador = 0;
 
                 // The path is read from whatever is typed or picked in the combo box: a drive root
                 // added in Fescaneo_Shown or a folder set by button3_Click_1.
@@ -152,6 +151,8 @@ namespace FEscaneoIncorpora
                 // A null result means either the path has no subfolders or listing threw, and the
                 // else branch below then scans only the files directly in the path.
                 var directorios = GetAllAccessibleDirectories(rutas, "*");
+                //con subcarpetas, también se analizan los ficheros de la propia carpeta
+                if (directorios != null) directorios.Insert(0, rutas);
 
                 if (directorios != null)
                 {
@@ -174,39 +175,36 @@ namespace FEscaneoIncorpora
                                 // the current path.
                                 this.Invoke((MethodInvoker)(() =>
                                 {
-                                    this.textBox1.Text = di.ToString() + "\\" + fi.ToString();
+                                    this.textBox1.Text = di.ToString() + "\\" + fi.Name;
                                     this.textBox1.Refresh();
                                 }));
 
                                 //comprueba las extensiones de ataques ransomware conocidas
-                                for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
+                                for (int i = 0; i < dataGridView1.Rows.Count; i++)
                                 {
                                     //descarta los archivos sin extensión
                                     String sospechoso2 = ".";
                                     // A file name with no dot stops the table loop for this file,
-                                    // because Split would give a single item and item[1] would
-                                    // throw.
-                                    String textosospechoso2 = fi.ToString(); ;
+                                    // because it has no extension to compare.
+                                    String textosospechoso2 = fi.Name; ;
                                     if (!textosospechoso2.Contains(sospechoso2)) break;
 
                                     //compara cada valor con la tabla de extensiones y si acierta localiza el fichero
                                     String sospechoso = dataGridView1.Rows[i].Cells[0].Value.ToString();
-                                    String textosospechoso = fi.ToString(); ;
-                                    // The tested part is the text between the first and second
-                                    // dot, not the last extension. For example, "foto.jpg.locky"
-                                    // gives "jpg" and "datos.locky" gives "locky".
+                                    String textosospechoso = fi.Name; ;
+                                    // The tested part is the last extension, the one ransomware
+                                    // appends. For example, "foto.jpg.locky" gives "locky".
                                     String[] item = textosospechoso.Split('.');
-                                    String s1 = item[1];
+                                    String s1 = item[item.Length - 1];
                                     // The comparison is ordinal and case-sensitive, so
                                     // "INFO.LOCKY" does not match the "locky" entry. Entries that
                                     // are stored in mixed case, such as "MERRY", match only that
                                     // exact casing.
                                     if (s1 == sospechoso)
                                     {
-                                        // A name that matches more than one row counts and lists
-                                        // once per row. The table holds repeats such as "enc"
-                                        // three times and "encrypted" three times, so a file like
-                                        // "a.enc" adds 3 to contador and 3 rows to dataGridView2.
+                                        // The table holds repeats such as "enc" three times, so
+                                        // the loop stops at the first matching row and a file
+                                        // counts and lists once.
                                         contador++;
                                         // textBox1.Text still holds the full path of this file,
                                         // because the Invoke above is synchronous and has already
@@ -214,6 +212,7 @@ namespace FEscaneoIncorpora
                                         dataGridView2.Rows.Add(sospechoso, textBox1.Text);
                                         dataGridView2.ForeColor = Color.Black;
                                         dataGridView2.ReadOnly = false;
+                                        break;
                                     }
                                 }
                                 //si el escaneo va muy acelerado hay que ralentizarlo para observar las actividades
@@ -243,29 +242,30 @@ namespace FEscaneoIncorpora
                         {
                             this.Invoke((MethodInvoker)(() =>
                             {
-                                this.textBox1.Text = di.ToString() + "\\" + fi.ToString();
+                                this.textBox1.Text = di.ToString() + "\\" + fi.Name;
                                 this.textBox1.Refresh();
                             }));
 
                             //comprueba las extensiones de ataques ransomware conocidas
-                            for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
+                            for (int i = 0; i < dataGridView1.Rows.Count; i++)
                             {
 
                                 //compara cada valor con la tabla de extensiones y si acierta localiza el fichero
                                 String sospechoso = dataGridView1.Rows[i].Cells[0].Value.ToString();
-                                String textosospechoso = fi.ToString(); ;
+                                String textosospechoso = fi.Name; ;
                                 // In this branch the dot test runs inside the table loop, after
                                 // the row's value has been read. It has the same effect: the loop
                                 // ends for a name that has no dot.
                                 if (!textosospechoso.Contains(".")) break;
                                 String[] item = textosospechoso.Split('.');
-                                // The result is the same first-to-second-dot segment as in the
-                                // subfolder branch. For example, "a.b.c" gives "b".
-                                String s1 = item[1];
+                                // The result is the same last extension as in the subfolder
+                                // branch. For example, "a.b.c" gives "c".
+                                String s1 = item[item.Length - 1];
                                 if (s1 == sospechoso)
                                 {
                                     contador++;
                                     dataGridView2.Rows.Add(sospechoso, textBox1.Text);
+                                    break;
                                 }
 
                             }
@@ -608,16 +608,14 @@ namespace FEscaneoIncorpora
 
                 DialogResult result = folderDialog.ShowDialog();  
 
-                // The combo box is set below even when the dialog is cancelled. In that case
-                // SelectedPath keeps its previous value, which may be empty.
                 if (result == DialogResult.OK && !string.IsNullOrWhiteSpace(folderDialog.SelectedPath))
                 {
                     //Select all files from the selected directory
                     string[] files = Directory.GetFiles(folderDialog.SelectedPath);
                    
+                    //selecciona la carpeta
+                    ComboBox1.Text = folderDialog.SelectedPath;
                 }
-                //selecciona la carpeta
-                ComboBox1.Text = folderDialog.SelectedPath;
             }
 
 

@@ -14,6 +14,6 @@ namespace HDDLED
         CAPSkeyCode = 20,
         NUMkeyCode = 144,
         SCROLLkeyCode = 145,
-        INSKeyCode = 77,
+        INSKeyCode = 45,
     }
 }
