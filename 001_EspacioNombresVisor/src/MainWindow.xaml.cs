@@ -932,10 +932,9 @@ namespace EspacioNombresVisor
 
                         using (PdfLoadedDocument loadedDocument = new PdfLoadedDocument(archivo))
                         {
-                            // The faded bitmap is created but not used. The page receives
-                            // pdfImage, which is built from the original file at full opacity.
+                            // The page receives the faded bitmap, at 40 % of the image's opacity.
                             System.Drawing.Bitmap transparentBitmap = MakeTransparentImage(watermarkImagePath, 0.4f);
-                            PdfImage pdfImage = new PdfBitmap(watermarkImagePath);
+                            PdfImage pdfImage = PdfImage.FromImage(transparentBitmap);
 
                             foreach (PdfLoadedPage loadedPage in loadedDocument.Pages)
                             {
@@ -1557,9 +1556,8 @@ namespace EspacioNombresVisor
                     // Cargar el documento PDF
                     using (PdfLoadedDocument loadedDocument = new PdfLoadedDocument(fullPath))
                     {
-                        // CurrentPageIndex is used here as a zero-based index, unlike the handlers
-                        // that subtract one.
-                        PdfPageBase page = loadedDocument.Pages[VisorPDF.CurrentPageIndex];
+                        // CurrentPageIndex is one-based, as in the other handlers, which subtract one.
+                        PdfPageBase page = loadedDocument.Pages[Math.Max(VisorPDF.CurrentPageIndex - 1, 0)];
 
                         // Crear la fuente y medir el texto
                         PdfStandardFont font = new PdfStandardFont(PdfFontFamily.Helvetica, 12);
