@@ -9,14 +9,20 @@ namespace MyProg
     /// </summary>
     public class IniFile
     {
-        private readonly string ruta = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SYVETOR.ini");
+        //el fichero se lee una vez, al crear el objeto; sin fichero no hay líneas
+        private readonly string[] lineas;
+
+        public IniFile()
+        {
+            string ruta = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SYVETOR.ini");
+            lineas = File.Exists(ruta) ? File.ReadAllLines(ruta) : new string[0];
+        }
 
         //devuelve el valor de la clave, o "" si no existe el fichero o la clave
         public string Read(string clave)
         {
-            if (!File.Exists(ruta)) return "";
             string seccion = "";
-            foreach (string linea in File.ReadAllLines(ruta))
+            foreach (string linea in lineas)
             {
                 string texto = linea.Trim();
                 if (texto.StartsWith("[") && texto.EndsWith("]"))
