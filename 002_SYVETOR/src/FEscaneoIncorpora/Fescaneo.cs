@@ -14,7 +14,8 @@ namespace FEscaneoIncorpora
         //durante el analisis no se puede abortar sólo cancelar
         static string cancelar = "NO";
         /// <summary>
-        /// contador is set back to 0 when a scan starts, so each scan reports only its own files.
+        /// contador is set back to 0 and dataGridView2 is emptied when a scan starts, so each scan
+        /// reports and lists only its own files.
         /// </summary>
         static int contador = 0;
         Thread hilo;
@@ -112,6 +113,7 @@ namespace FEscaneoIncorpora
                     button2.Focus();
                     LEstado.Text = "Estado > Por favor, espere a que el sistema comience a escanear ...";
 
+                    dataGridView2.Rows.Clear();
                     // The scan runs on its own thread so the form stays responsive and the cancel
                     // button can be clicked.
                     Thread hilo = new Thread(new ThreadStart(SampleFunction));

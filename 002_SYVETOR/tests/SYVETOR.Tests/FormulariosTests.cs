@@ -57,7 +57,6 @@ namespace SYVETOR.Tests
         static string[] Escanear(Fescaneo f, string carpeta)
         {
             DataGridView resultados = (DataGridView)f.Controls["dataGridView2"];
-            resultados.Rows.Clear();
             Button comenzar = (Button)f.Controls["button1"];
             f.Controls["ComboBox1"].Text = carpeta;
             comenzar.PerformClick();
@@ -87,7 +86,7 @@ namespace SYVETOR.Tests
                     Assert.Equal("Estado > Ficheros sospechosos encontrados 4", Estado(f, "LEstado").Text);
                     Assert.True(f.Controls["Binforme"].Enabled);
 
-                    //el segundo escaneo cuenta desde cero
+                    //el segundo escaneo cuenta y lista desde cero
                     Assert.Equal(esperados, Escanear(f, carpeta));
                     Assert.Equal("Estado > Ficheros sospechosos encontrados 4", Estado(f, "LEstado").Text);
 
