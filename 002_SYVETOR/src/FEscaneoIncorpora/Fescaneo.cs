@@ -153,11 +153,11 @@ namespace FEscaneoIncorpora
                 // A null result means either the path has no subfolders or listing threw, and the
                 // else branch below then scans only the files directly in the path.
                 var directorios = GetAllAccessibleDirectories(rutas, "*");
-                //con subcarpetas, también se analizan los ficheros de la propia carpeta
-                if (directorios != null) directorios.Insert(0, rutas);
 
                 if (directorios != null)
                 {
+                    //con subcarpetas, también se analizan los ficheros de la propia carpeta
+                    directorios.Insert(0, rutas);
                     foreach (var sDir in directorios)
                     {
 
