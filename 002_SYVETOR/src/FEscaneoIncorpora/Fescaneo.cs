@@ -65,8 +65,8 @@ namespace FEscaneoIncorpora
         }
 
         /// <summary>
-        /// Returns every subfolder under path, depth-first, with each folder listed just before its
-        /// own descendants. The path itself is never in the list.
+        /// Returns every subfolder under path that can be read, depth-first, with each folder listed
+        /// just before its own descendants. The path itself is never in the list.
         /// </summary>
         static List<string> GetAllAccessibleDirectories(string path, string searchPattern)
         {
@@ -86,6 +86,8 @@ namespace FEscaneoIncorpora
                 }
                 foreach (var newPath in d)
                 {
+                    //una subcarpeta que no se puede leer no se lista, así el análisis sigue con las demás
+                    try { Directory.EnumerateFileSystemEntries(newPath).Any(); } catch (UnauthorizedAccessException) { continue; }
                     rtn.Add(newPath);
                     var rtn2 = (GetAllAccessibleDirectories(newPath, searchPattern));
                     if (rtn2 != null && rtn2.Count > 0)
@@ -198,11 +200,9 @@ namespace FEscaneoIncorpora
                                     // appends. For example, "foto.jpg.locky" gives "locky".
                                     String[] item = textosospechoso.Split('.');
                                     String s1 = item[item.Length - 1];
-                                    // The comparison is ordinal and case-sensitive, so
-                                    // "INFO.LOCKY" does not match the "locky" entry. Entries that
-                                    // are stored in mixed case, such as "MERRY", match only that
-                                    // exact casing.
-                                    if (s1 == sospechoso)
+                                    // The comparison ignores case, so "INFO.LOCKY" matches the
+                                    // "locky" entry and "x.merry" the "MERRY" entry.
+                                    if (string.Equals(s1, sospechoso, StringComparison.OrdinalIgnoreCase))
                                     {
                                         // The table holds repeats such as "enc" three times, so
                                         // the loop stops at the first matching row and a file
@@ -263,7 +263,7 @@ namespace FEscaneoIncorpora
                                 // The result is the same last extension as in the subfolder
                                 // branch. For example, "a.b.c" gives "c".
                                 String s1 = item[item.Length - 1];
-                                if (s1 == sospechoso)
+                                if (string.Equals(s1, sospechoso, StringComparison.OrdinalIgnoreCase))
                                 {
                                     contador++;
                                     dataGridView2.Rows.Add(sospechoso, textBox1.Text);
