@@ -117,9 +117,10 @@ namespace FEscaneoIncorpora
 
                     dataGridView2.Rows.Clear();
                     // The scan runs on its own thread so the form stays responsive and the cancel
-                    // button can be clicked.
-                    Thread hilo = new Thread(new ThreadStart(SampleFunction));
+                    // button can be clicked. The field hilo holds the thread of the current scan.
                     hilo = new Thread(new ThreadStart(SampleFunction));
+                    //un análisis en marcha no mantiene vivo el programa al cerrar la ventana
+                    hilo.IsBackground = true;
                     hilo.Start();
                     // Start is disabled while the scan runs. It is enabled again at the end of
                     // SampleFunction, or by the cancel button.
@@ -142,6 +143,8 @@ namespace FEscaneoIncorpora
 
         private void SampleFunction()
         {
+            //este análisis sigue mientras hilo sea el suyo: cancelar, comenzar otro o cerrar la ventana lo cambian
+            Thread actual = Thread.CurrentThread;
             try
             {
                 //en el caso de iniciar el escaneo la variable cancelar tiene que cambiar a NO
@@ -179,6 +182,7 @@ namespace FEscaneoIncorpora
                                 // the current path.
                                 this.Invoke((MethodInvoker)(() =>
                                 {
+                                    if (hilo != actual) return;
                                     this.textBox1.Text = di.ToString() + "\\" + fi.Name;
                                     this.textBox1.Refresh();
                                 }));
@@ -207,13 +211,17 @@ namespace FEscaneoIncorpora
                                         // The table holds repeats such as "enc" three times, so
                                         // the loop stops at the first matching row and a file
                                         // counts and lists once.
-                                        contador++;
                                         // textBox1.Text still holds the full path of this file,
                                         // because the Invoke above is synchronous and has already
                                         // written it.
-                                        dataGridView2.Rows.Add(sospechoso, textBox1.Text);
-                                        dataGridView2.ForeColor = Color.Black;
-                                        dataGridView2.ReadOnly = false;
+                                        this.Invoke((MethodInvoker)(() =>
+                                        {
+                                            if (hilo != actual) return;
+                                            contador++;
+                                            dataGridView2.Rows.Add(sospechoso, textBox1.Text);
+                                            dataGridView2.ForeColor = Color.Black;
+                                            dataGridView2.ReadOnly = false;
+                                        }));
                                         break;
                                     }
                                 }
@@ -221,7 +229,7 @@ namespace FEscaneoIncorpora
                                 Thread.Sleep(10);
                                 // Returning here skips the end-of-scan block, so the final status
                                 // and the Binforme enabling happen only on a complete run.
-                                if (cancelar == "SI")
+                                if (cancelar == "SI" || hilo != actual)
                                 {
                                     return;
                                 }
@@ -244,6 +252,7 @@ namespace FEscaneoIncorpora
                         {
                             this.Invoke((MethodInvoker)(() =>
                             {
+                                if (hilo != actual) return;
                                 this.textBox1.Text = di.ToString() + "\\" + fi.Name;
                                 this.textBox1.Refresh();
                             }));
@@ -265,8 +274,12 @@ namespace FEscaneoIncorpora
                                 String s1 = item[item.Length - 1];
                                 if (string.Equals(s1, sospechoso, StringComparison.OrdinalIgnoreCase))
                                 {
-                                    contador++;
-                                    dataGridView2.Rows.Add(sospechoso, textBox1.Text);
+                                    this.Invoke((MethodInvoker)(() =>
+                                    {
+                                        if (hilo != actual) return;
+                                        contador++;
+                                        dataGridView2.Rows.Add(sospechoso, textBox1.Text);
+                                    }));
                                     break;
                                 }
 
@@ -274,7 +287,7 @@ namespace FEscaneoIncorpora
 
                             //si el escaneo va muy acelerado hay que ralentizarlo para observar las actividades
                             Thread.Sleep(10);
-                            if (cancelar == "SI")
+                            if (cancelar == "SI" || hilo != actual)
                             {
                                 return;
                             }
@@ -285,35 +298,56 @@ namespace FEscaneoIncorpora
 
                 }//fin segunda capa else
 
-                //para que se muestren todos los resultados en el escaneo
-                dataGridView2.ScrollBars = ScrollBars.Both;
-                dataGridView2.ReadOnly = false;
+                this.Invoke((MethodInvoker)(() =>
+                {
+                    if (hilo != actual) return;
+                    //para que se muestren todos los resultados en el escaneo
+                    dataGridView2.ScrollBars = ScrollBars.Both;
+                    dataGridView2.ReadOnly = false;
 
-                dataGridView2.PerformLayout();
+                    dataGridView2.PerformLayout();
 
-                textBox1.Text = "Finalizado con éxito.";
-                LEstado.Text = "Estado > Escaneo Finalizado con éxito.";
+                    textBox1.Text = "Finalizado con éxito.";
+                    LEstado.Text = "Estado > Escaneo Finalizado con éxito.";
 
-                Binforme.Enabled = true;
-               button1.Enabled = true;
+                    Binforme.Enabled = true;
+                    button1.Enabled = true;
 
-                LEstado.Text = "Estado > Ficheros sospechosos encontrados " + contador.ToString();
-                Binforme.Focus();
-                // Clicking Binforme is what enables dataGridView2 (it starts disabled), which lets
-                // the user interact with the results.
-                Binforme.PerformClick();
-                dataGridView2.Refresh();
-                dataGridView2.Update();
+                    LEstado.Text = "Estado > Ficheros sospechosos encontrados " + contador.ToString();
+                    Binforme.Focus();
+                    // Clicking Binforme is what enables dataGridView2 (it starts disabled), which lets
+                    // the user interact with the results.
+                    Binforme.PerformClick();
+                    dataGridView2.Refresh();
+                    dataGridView2.Update();
+                }));
+            }
+            catch (Exception) when (hilo != actual)
+            {
+                //análisis cancelado, sustituido por otro o ventana cerrada: ya no hay nada que mostrar
             }
             catch (UnauthorizedAccessException)
             {
-                LEstado.Text = "Acceso al directorio denegado. Por favor, escale permisos. Proceso Abortado. ";
-                Binforme.Focus();
-                dataGridView2.Refresh();
+                this.Invoke((MethodInvoker)(() =>
+                {
+                    LEstado.Text = "Acceso al directorio denegado. Por favor, escale permisos. Proceso Abortado. ";
+                    button1.Enabled = true;
+                    Binforme.Focus();
+                    dataGridView2.Refresh();
+                }));
+            }
+            catch (Exception ex) when (ex is IOException || ex is ArgumentException)
+            {
+                //ruta vacía o que no existe, o unidad no preparada
+                this.Invoke((MethodInvoker)(() =>
+                {
+                    LEstado.Text = "Estado > No se encuentra la ruta o la unidad no está preparada. Proceso Abortado. ";
+                    button1.Enabled = true;
+                }));
             }
             catch (ThreadAbortException)
             {
-                button1.Enabled = true;
+                this.Invoke((MethodInvoker)(() => button1.Enabled = true));
             }
         }//fin SampleFunction
 
@@ -330,9 +364,9 @@ namespace FEscaneoIncorpora
         private void Form1_Load(object sender, EventArgs e)
         {
             
-            // This switches off the cross-thread check, so that SampleFunction can set
-            // dataGridView2, LEstado and the buttons directly from its worker thread. Only the
-            // path text goes through Invoke.
+            // This switches off the cross-thread check, so that SampleFunction can read ComboBox1
+            // and dataGridView1 from its worker thread. Every change to the controls goes through
+            // Invoke.
             CheckForIllegalCrossThreadCalls = false;
             //agrega valores a la celda
             int rowIndex = dataGridView1.Rows.Add();
@@ -558,8 +592,8 @@ namespace FEscaneoIncorpora
                 button1.Enabled = true;
                 LEstado.Text = "Estado > Análisis cancelado.";
                 
-                // This clears the field, not the thread that is running. button1_Click stores its
-                // thread in a local variable.
+                // The running scan is no longer the current one, so it stops at its next check and
+                // writes nothing more, even if another scan is started at once.
                 hilo = null;
               
 
@@ -647,6 +681,8 @@ namespace FEscaneoIncorpora
 
         protected override void Dispose(bool disposing)
         {
+            //al cerrar la ventana, el análisis en curso se detiene
+            hilo = null;
             // Frees the designer-created components when the form is disposed from code.
             if (disposing && (components != null))
             {

@@ -81,6 +81,8 @@ namespace SYVETOR.Tests
                 {
                     f.Show();
                     Assert.True(Esperar(() => f.Visible));
+                    //vuelve a encender la comprobación que Form1_Load apaga: el análisis cambia los controles solo con Invoke
+                    Control.CheckForIllegalCrossThreadCalls = true;
                     string[] esperados = { "crab d.crab", "enc c.enc", "locky a.locky", "locky b.jpg.locky" };
                     Assert.Equal(esperados, Escanear(f, carpeta));
                     Assert.Equal("Estado > Ficheros sospechosos encontrados 4", Estado(f, "LEstado").Text);
@@ -93,6 +95,51 @@ namespace SYVETOR.Tests
                     //una carpeta sin subcarpetas va por la otra rama
                     Assert.Equal(new[] { "crab d.crab", "enc c.enc" }, Escanear(f, Path.Combine(carpeta, "sub2")));
                     Assert.Equal("Estado > Ficheros sospechosos encontrados 2", Estado(f, "LEstado").Text);
+                }
+            }
+            finally
+            {
+                Directory.Delete(carpeta, true);
+            }
+        }
+
+        [Fact]
+        public void EscaneoDeRutaQueNoExisteAvisaYDejaComenzarOtro()
+        {
+            using (Fescaneo f = new Fescaneo())
+            {
+                f.Show();
+                Assert.True(Esperar(() => f.Visible));
+                Assert.Empty(Escanear(f, Path.Combine(Path.GetTempPath(), "syvetor-no-existe-" + Guid.NewGuid().ToString("N"))));
+                Assert.Equal("Estado > No se encuentra la ruta o la unidad no está preparada. Proceso Abortado. ", Estado(f, "LEstado").Text);
+            }
+        }
+
+        [Fact]
+        public void CancelarYComenzarOtraVezDejaSoloElNuevoAnalisis()
+        {
+            string carpeta = Path.Combine(Path.GetTempPath(), "syvetor-cancelar-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(carpeta);
+            string[] esperados = Enumerable.Range(0, 100).Select(i => "locky f" + i + ".locky").OrderBy(s => s).ToArray();
+            foreach (string nombre in esperados) File.WriteAllText(Path.Combine(carpeta, nombre.Substring(6)), "x");
+            try
+            {
+                using (Fescaneo f = new Fescaneo())
+                {
+                    f.Show();
+                    Assert.True(Esperar(() => f.Visible));
+                    DataGridView resultados = (DataGridView)f.Controls["dataGridView2"];
+                    f.Controls["ComboBox1"].Text = carpeta;
+                    ((Button)f.Controls["button1"]).PerformClick();
+                    Assert.True(Esperar(() => resultados.Rows.Count > 0));
+
+                    //cancelar y comenzar enseguida: solo el nuevo análisis lista y cuenta
+                    ((Button)f.Controls["button2"]).PerformClick();
+                    string[] listados = Escanear(f, carpeta);
+                    Esperar(() => false, 1);
+                    Assert.Equal(esperados, listados);
+                    Assert.Equal(100, resultados.Rows.Count);
+                    Assert.Equal("Estado > Ficheros sospechosos encontrados 100", Estado(f, "LEstado").Text);
                 }
             }
             finally
