@@ -156,7 +156,10 @@ namespace EspacioNombresVisor
                     VisorPDF.Load(filePath);
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Ocurrió un error: " + ex.Message);
+            }
         }
 
         private void VisorPDF_Drop(object sender, DragEventArgs e)
@@ -397,6 +400,7 @@ namespace EspacioNombresVisor
 
                 // Cerrar los documentos cargados
                 loadedDocument.Close(true);
+                loadedDocument2.Close(true);
             }
             catch (Exception ex)
             {
@@ -638,7 +642,7 @@ namespace EspacioNombresVisor
             }
 
         }
-        private void RibbonButton_Click_10(object sender, RoutedEventArgs e)
+        private async void RibbonButton_Click_10(object sender, RoutedEventArgs e)
         { // Obtener la ruta del archivo actual desde el visor
             string fileName = VisorPDF.DocumentInfo.FileName;
             string folder = VisorPDF.DocumentInfo.FilePath;
@@ -661,8 +665,8 @@ namespace EspacioNombresVisor
                     // Mostrar indicador de progreso
                     progressDialog.Show();
 
-                    // Ejecutar el proceso de conversión en un Task
-                    Task.Run(() =>
+                    // Ejecutar el proceso de conversión en un Task; await hace que un fallo llegue al catch
+                    await Task.Run(() =>
                     {
                         string sourcePath = folder + fileName;
                         // The output name keeps the original extension and adds .docx, so "a.pdf"
@@ -674,13 +678,13 @@ namespace EspacioNombresVisor
                         process.StartInfo.FileName = @"C:\Palscreenshot\SyvaniaPDFtoDocx.exe";
                         process.StartInfo.Arguments = $"\"{sourcePath}\" \"{destinationPath}\"";
                         process.StartInfo.UseShellExecute = false;
-                        // Standard output is redirected but never read. A converter that writes a
-                        // lot of output could fill the pipe and block, and then WaitForExit would
-                        // not return.
+                        // Standard output is redirected, and it is read to the end so that a
+                        // converter that writes a lot cannot fill the pipe and block.
                         process.StartInfo.RedirectStandardOutput = true;
                         process.StartInfo.CreateNoWindow = true;
 
                         process.Start();
+                        process.StandardOutput.ReadToEnd();
                         process.WaitForExit();
 
                         // Cerrar el indicador de carga en el hilo principal
@@ -883,7 +887,8 @@ namespace EspacioNombresVisor
 
         /// <summary>
         /// Redraws the image through a color matrix whose Matrix33 scales alpha. For example, 0.4
-        /// keeps 40% of each pixel's opacity. The source Bitmap is not disposed here.
+        /// keeps 40% of each pixel's opacity. The source Bitmap is disposed here, so the image file
+        /// is not left locked.
         /// </summary>
         private System.Drawing.Bitmap MakeTransparentImage(string imagePath, float opacity)
         {
@@ -902,6 +907,7 @@ namespace EspacioNombresVisor
                 g.DrawImage(bitmap, new System.Drawing.Rectangle(0, 0, transparentBitmap.Width, transparentBitmap.Height),
                             0, 0, bitmap.Width, bitmap.Height, System.Drawing.GraphicsUnit.Pixel, attributes);
             }
+            bitmap.Dispose();
 
             return transparentBitmap;
         }
@@ -1078,7 +1084,7 @@ namespace EspacioNombresVisor
             }
             catch (Exception ex)
             {
-                Console.WriteLine("Error: " + ex.Message);
+                MessageBox.Show("Error: " + ex.Message);
             }
         }
 
@@ -1375,13 +1381,9 @@ namespace EspacioNombresVisor
             {
                 if (VisorPDF.LoadedDocument != null)
                 {
-                    System.Windows.Controls.PrintDialog printDialog = new System.Windows.Controls.PrintDialog();
-                    if (printDialog.ShowDialog() == true)
-                    {
-                        // PrintVisual prints the viewer control as it appears on screen, not the
-                        // PDF pages, so only the visible part is printed.
-                        printDialog.PrintVisual(VisorPDF, "Impresión de Documento");
-                    }
+                    // Print(true) shows the print dialog and prints every page of the document, not
+                    // the part of the viewer that is on screen.
+                    VisorPDF.Print(true);
                 }
                 else
                 {
@@ -1622,6 +1624,13 @@ namespace EspacioNombresVisor
 
         private void VisorPDF_TextSelectionCompleted(object sender, TextSelectionCompletedEventArgs args)
         {
+            //posición en la página del texto seleccionado, donde BTextoQ_Click dibuja el recuadro blanco
+            foreach (var pagina in args.SelectedTextInformation.Values)
+                foreach (var limites in pagina.Values)
+                {
+                    posicionDestino = limites.Location;
+                    return;
+                }
         }
 
         // Función para convertir las coordenadas de la pantalla al sistema de coordenadas del PDF
@@ -1671,7 +1680,7 @@ namespace EspacioNombresVisor
             return new PointF(0, 0);
         }
 
-        private void BImagenPDF_Click(object sender, RoutedEventArgs e)
+        private async void BImagenPDF_Click(object sender, RoutedEventArgs e)
         {
             // Obtener la ruta del archivo actual desde el visor
             string fileName = VisorPDF.DocumentInfo.FileName;
@@ -1707,8 +1716,8 @@ namespace EspacioNombresVisor
                     // Mostrar indicador de progreso
                     progressDialog.Show();
 
-                    // Ejecutar el proceso de conversión en un hilo separado
-                    Task.Run(() =>
+                    // Ejecutar el proceso de conversión en un hilo separado; await hace que un fallo llegue al catch
+                    await Task.Run(() =>
                     {
                         string sourcePath = folder + fileName;
                         // Explorer is pointed at the output folder. The extractor receives only
@@ -1724,6 +1733,7 @@ namespace EspacioNombresVisor
                         process.StartInfo.CreateNoWindow = true;
 
                         process.Start();
+                        process.StandardOutput.ReadToEnd();
                         process.WaitForExit();
 
                         // Cerrar el indicador de carga en el hilo principal
@@ -1747,7 +1757,7 @@ namespace EspacioNombresVisor
             }
         }
 
-        private void BExtraerTextor_Click(object sender, RoutedEventArgs e)
+        private async void BExtraerTextor_Click(object sender, RoutedEventArgs e)
         {
             // Obtener la ruta del archivo actual desde el visor
             string fileName = VisorPDF.DocumentInfo.FileName;
@@ -1772,8 +1782,8 @@ namespace EspacioNombresVisor
                     // Mostrar indicador de progreso
                     progressDialog.Show();
 
-                    // Ejecutar el proceso de conversión en un hilo separado
-                    Task.Run(() =>
+                    // Ejecutar el proceso de conversión en un hilo separado; await hace que un fallo llegue al catch
+                    await Task.Run(() =>
                     {
                         string sourcePath = folder + fileName;
                         string destinationPath = $@"C:\Palscreenshot\textos\";
@@ -1787,6 +1797,7 @@ namespace EspacioNombresVisor
                         process.StartInfo.CreateNoWindow = true;
 
                         process.Start();
+                        process.StandardOutput.ReadToEnd();
                         process.WaitForExit();
 
                         // Cerrar el indicador de carga en el hilo principal
