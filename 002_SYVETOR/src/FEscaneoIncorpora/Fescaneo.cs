@@ -79,7 +79,7 @@ namespace FEscaneoIncorpora
                             .ToList();
                 
                 // Returning null rather than an empty list is what callers test for, both here in
-                // the recursion and in SampleFunction.
+                // the recursion and in Escanear.
                 if (d == null || d.Count <= 0)
                 {
                     return null;
@@ -118,12 +118,12 @@ namespace FEscaneoIncorpora
                     dataGridView2.Rows.Clear();
                     // The scan runs on its own thread so the form stays responsive and the cancel
                     // button can be clicked. The field hilo holds the thread of the current scan.
-                    hilo = new Thread(new ThreadStart(SampleFunction));
+                    hilo = new Thread(new ThreadStart(Escanear));
                     //un análisis en marcha no mantiene vivo el programa al cerrar la ventana
                     hilo.IsBackground = true;
                     hilo.Start();
                     // Start is disabled while the scan runs. It is enabled again at the end of
-                    // SampleFunction, or by the cancel button.
+                    // Escanear, or by the cancel button.
                     button1.Enabled = false;
                 }
                 else
@@ -141,7 +141,7 @@ namespace FEscaneoIncorpora
         }//fin button1_Click
        
 
-        private void SampleFunction()
+        private void Escanear()
         {
             //este análisis sigue mientras hilo sea el suyo: cancelar, comenzar otro o cerrar la ventana lo cambian
             Thread actual = Thread.CurrentThread;
@@ -349,7 +349,7 @@ namespace FEscaneoIncorpora
             {
                 this.Invoke((MethodInvoker)(() => button1.Enabled = true));
             }
-        }//fin SampleFunction
+        }//fin Escanear
 
         /// <summary>
         /// Returns root paths such as "C:\\". The drive list in the combo box is filled separately,
@@ -364,7 +364,7 @@ namespace FEscaneoIncorpora
         private void Form1_Load(object sender, EventArgs e)
         {
             
-            // This switches off the cross-thread check, so that SampleFunction can read ComboBox1
+            // This switches off the cross-thread check, so that Escanear can read ComboBox1
             // and dataGridView1 from its worker thread. Every change to the controls goes through
             // Invoke.
             CheckForIllegalCrossThreadCalls = false;
@@ -480,7 +480,7 @@ namespace FEscaneoIncorpora
             dataGridView1.Rows.Add("EnCiPhErEd", "Xorist Ransomware affected file");
             dataGridView1.Rows.Add("purge", "Globe ransomware affected file");
             // This entry contains dots, so it can never equal the single segment that
-            // SampleFunction takes from a name.
+            // Escanear takes from a name.
             dataGridView1.Rows.Add("realfs0ciety@sigaint.org.fs0ciety", "Fsociety ransomware affected file");
             dataGridView1.Rows.Add("shit", "Locky ransomware affected file");
             dataGridView1.Rows.Add("atlas", "Atlas ransomware affected file");
