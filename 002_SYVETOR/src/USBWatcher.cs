@@ -41,8 +41,6 @@ public class USBWatcher
     {
         try
         {
-            string drivename = string.Empty;
-
             string deviceId = (string)e.NewEvent.Properties["DriveName"].Value;
             // Settings are re-read on every arrival, so edits take effect for the next drive
             // without restarting the watcher.
@@ -56,7 +54,6 @@ public class USBWatcher
             //si esta activo realiza los backups
             if (ini.Read("SBackupAutomatico") == "SI")
             {
-                Button aux = CU.button1;
                 CU.Cargar_valores_iniciales();//carga las variables globales
                 // The backup runs synchronously inside the event handler, so the e-mail step waits
                 // until it finishes.

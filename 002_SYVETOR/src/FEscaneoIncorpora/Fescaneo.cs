@@ -89,12 +89,12 @@ namespace FEscaneoIncorpora
                     //una subcarpeta que no se puede leer no se lista, así el análisis sigue con las demás
                     try { Directory.EnumerateFileSystemEntries(newPath).Any(); } catch (UnauthorizedAccessException) { continue; }
                     rtn.Add(newPath);
-                    var rtn2 = (GetAllAccessibleDirectories(newPath, searchPattern));
+                    var rtn2 = GetAllAccessibleDirectories(newPath, searchPattern);
                     if (rtn2 != null && rtn2.Count > 0)
                     {
                         // The child's list is appended right after its parent, which gives the
                         // depth-first order. For example, A, A\x, A\y, B.
-                        rtn.AddRange(rtn2.ToArray());
+                        rtn.AddRange(rtn2);
                     }
                 }
                 return rtn;
@@ -191,15 +191,13 @@ namespace FEscaneoIncorpora
                                 for (int i = 0; i < dataGridView1.Rows.Count; i++)
                                 {
                                     //descarta los archivos sin extensión
-                                    String sospechoso2 = ".";
                                     // A file name with no dot stops the table loop for this file,
                                     // because it has no extension to compare.
-                                    String textosospechoso2 = fi.Name; ;
-                                    if (!textosospechoso2.Contains(sospechoso2)) break;
+                                    if (!fi.Name.Contains(".")) break;
 
                                     //compara cada valor con la tabla de extensiones y si acierta localiza el fichero
                                     String sospechoso = dataGridView1.Rows[i].Cells[0].Value.ToString();
-                                    String textosospechoso = fi.Name; ;
+                                    String textosospechoso = fi.Name;
                                     // The tested part is the last extension, the one ransomware
                                     // appends. For example, "foto.jpg.locky" gives "locky".
                                     String[] item = textosospechoso.Split('.');
@@ -263,7 +261,7 @@ namespace FEscaneoIncorpora
 
                                 //compara cada valor con la tabla de extensiones y si acierta localiza el fichero
                                 String sospechoso = dataGridView1.Rows[i].Cells[0].Value.ToString();
-                                String textosospechoso = fi.Name; ;
+                                String textosospechoso = fi.Name;
                                 // In this branch the dot test runs inside the table loop, after
                                 // the row's value has been read. It has the same effect: the loop
                                 // ends for a name that has no dot.
@@ -357,8 +355,7 @@ namespace FEscaneoIncorpora
         /// </summary>
         public string[] ListAllDrives()
         {
-            String[] allDrives = Directory.GetLogicalDrives();
-            return allDrives;
+            return Directory.GetLogicalDrives();
         }
         //carga la tabla de extensiones conocidas
         private void Form1_Load(object sender, EventArgs e)
@@ -627,10 +624,9 @@ namespace FEscaneoIncorpora
             // such a drive works depends on GetDirectories.
             DriveInfo[] allDrives = DriveInfo.GetDrives();
 
-            foreach (var drives in allDrives)
+            foreach (var drive in allDrives)
             {
-                var s = drives.RootDirectory.ToString();
-                ComboBox1.Items.Add(s);
+                ComboBox1.Items.Add(drive.RootDirectory.ToString());
             }
             ComboBox1.ForeColor = Color.Black;
             ComboBox1.Refresh();
