@@ -267,8 +267,8 @@ namespace SYVETOR
             dataGridView1.Rows.Add("crab", "GandCrab ransomware affected data");
 
             // Rows.Count counts every row, repeated extensions included. AllowUserToAddRows is
-            // false, so there is no blank new-row placeholder to subtract. Worked example: one row
-            // from line 33 plus 204 Add calls on lines 36-239 gives 205, so the label reads
+            // false, so there is no blank new-row placeholder to subtract. For example, the row
+            // added first plus the 204 Add calls above gives 205, so the label reads
             // "Estado > Existen 205 extensiones ransomware.". The total comes from the grid, so it
             // follows any row added or removed above.
             Lestado.Text = "Estado > Existen " + dataGridView1.Rows.Count.ToString() + " extensiones ransomware.";
