@@ -745,7 +745,7 @@ namespace EspacioNombresVisor
         private void RestaurarUltimaPagina(string rutaArchivo)
         {
             string carpeta = @"C:\Palscreenshot";
-            string nombreArchivo = $"archivos.txt";
+            string nombreArchivo = "archivos.txt";
             string filePath = System.IO.Path.Combine(carpeta, nombreArchivo);
 
             bool encontrado = false;
@@ -845,7 +845,7 @@ namespace EspacioNombresVisor
         {
             string carpeta = @"C:\Palscreenshot";
 
-            string nombreArchivo = $"archivos.txt";
+            string nombreArchivo = "archivos.txt";
             string filePath = System.IO.Path.Combine(carpeta, nombreArchivo);
 
             // Crear la carpeta si no existe
@@ -1068,7 +1068,7 @@ namespace EspacioNombresVisor
                 string fullPath = folder + fileName;
 
                 // Crear una nueva instancia de Outlook
-                Outlook.Application outlookApp = (Outlook.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("0006F03A-0000-0000-C000-000000000046")));
+                Outlook.Application outlookApp = new Outlook.Application();
                 Outlook.MailItem mailItem = (Outlook.MailItem)outlookApp.CreateItem(Outlook.OlItemType.olMailItem);
 
                 // Configurar el correo electrónico
@@ -1222,8 +1222,7 @@ namespace EspacioNombresVisor
                 {
                     // Without an open document, the clipboard is cleared so the AI window never
                     // receives text from an earlier document.
-                    string vacio = "";
-                    System.Windows.Clipboard.SetText(vacio);
+                    System.Windows.Clipboard.SetText("");
                 }
             }
             catch { }
@@ -1586,9 +1585,7 @@ namespace EspacioNombresVisor
         private string ExtractTextFromPage(PdfPageBase page)
         {
             // Extraer el texto de la página
-            string textoConFormato = page.ExtractText();
-
-            return textoConFormato; // Devuelve el texto extraído
+            return page.ExtractText();
         }
 
         /// <summary>
@@ -1722,7 +1719,7 @@ namespace EspacioNombresVisor
                         string sourcePath = folder + fileName;
                         // Explorer is pointed at the output folder. The extractor receives only
                         // the source path, so the folder must match the one the tool writes to.
-                        string destinationPath = $@"C:\Palscreenshot\imagenes\";
+                        string destinationPath = @"C:\Palscreenshot\imagenes\";
 
                         // Ejecutar el proceso de conversión
                         Process process = new Process();
@@ -1786,7 +1783,7 @@ namespace EspacioNombresVisor
                     await Task.Run(() =>
                     {
                         string sourcePath = folder + fileName;
-                        string destinationPath = $@"C:\Palscreenshot\textos\";
+                        string destinationPath = @"C:\Palscreenshot\textos\";
 
                         // Ejecutar el proceso de conversión
                         Process process = new Process();
@@ -1917,7 +1914,7 @@ namespace EspacioNombresVisor
 
                 // Página guardada en el historial
                 int pagina = 1;
-                if (!(drv["Pagina"] == DBNull.Value))
+                if (drv["Pagina"] != DBNull.Value)
                     pagina = Convert.ToInt32(drv["Pagina"]);
 
                 if (string.IsNullOrWhiteSpace(ruta) || !File.Exists(ruta))
